@@ -81,17 +81,17 @@ public class SDK_Manager : MonoBehaviour
     /// <summary>  
     /// 事件上报  
     /// </summary>  
-    public void SendEvent()
+    public void SendEvent(string eventMsg)
     {
-
+        sdk.sendEvent(eventMsg);
     }
 
     /// <summary>  
     /// 调用支付接口  
     /// </summary>  
-    public void PayPlatform()
+    public void PayPlatform(string orderID, string pName, string param, int money, int flag)
     {
-
+        sdk.payPlatform(orderID, pName, param, money, flag);
     }
 
     //***********************以下为额外版本功能**********************************  

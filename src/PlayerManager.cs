@@ -1,0 +1,10 @@
+public class PlayerManager
+{
+    public enum PlayerState
+    {
+        run,
+        Resurrection,
+    }
+
+    public static PlayerState playerState;
+}
