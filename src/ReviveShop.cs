@@ -69,7 +69,7 @@ public class ReviveShop : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		if(time==0){
+		if(time<=0){
 			timer.Stop();
 			time=5;
 			Cancel();
@@ -136,6 +136,11 @@ public class ReviveShop : MonoBehaviour
 		UIManager.gameState = UIManager.GameState.run;
         Time.timeScale = 1f;
 		NGUITools.Destroy (gameObject);
+	}
+
+	void OnDestroy ()
+	{
+		if (timer != null) timer.Dispose ();
 	}
 
 	public void Close ()

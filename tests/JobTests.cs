@@ -101,9 +101,7 @@ public class JobTests
         Application.platform = platform;
         GameObject splash = new GameObject("Splash");
         splash.AddComponent<HideSlaphForAndroid>();
-        Host.Frame(0.25f);
-        Host.Frame(0.25f);
-        Host.Frame(0.25f);
+        for (int i = 0; i < 3; i++) Host.Frame(0.25f);
         Assert.True(splash != null);
         Host.Frame(0.25f);
         Assert.True(splash == null);
@@ -170,12 +168,14 @@ public class JobTests
     public void ReviveByAdThenByGoldWhileAnyAreLeft()
     {
         ExtraData.RevivalCount = 2;
+        long timers = Timer.ActiveCount;
         ReviveShop revive = OpenReviveShop(3500);
         Assert.True(revive.cost_btn_collider.enabled && revive.cost_imgbtn.enabled);
         Assert.Equal("1000", revive.cost_imgbtn.normalSprite);
         Press(revive, "Confirm");
         Assert.Equal(new[] { "showNativeStatic()" }, AndroidJavaObject.calls);
         AssertRevived(revive, 1);
+        Assert.Equal(timers, Timer.ActiveCount);
 
         revive = OpenReviveShop(3500);
         Assert.Equal("2000", revive.cost_imgbtn.normalSprite);
