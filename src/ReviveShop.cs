@@ -107,7 +107,7 @@ public class ReviveShop : MonoBehaviour
 		
 		ExtraData.UpdateRevivalCount ();
 
-		MoneyGold moneyGold=MoneyGoldConfig.Instance.getMoneyGoldByItemId(10);
+		MoneyGoldConfig.Instance.getMoneyGoldByItemId(10);
 
 		UIManager.shieldProp = 1f;
 
@@ -128,7 +128,7 @@ public class ReviveShop : MonoBehaviour
 		UserData.Instance.player_gold_num -= cost;
 		GameData.Instance.WriteUserData ();
 
-		MoneyGold moneyGold=MoneyGoldConfig.Instance.getMoneyGoldByItemId(10);
+		MoneyGoldConfig.Instance.getMoneyGoldByItemId(10);
 
 		UIManager.shieldProp = 1f;
 		
