@@ -32,8 +32,7 @@ public class AudioBtnManager : MonoBehaviour
     void Start()
     {
         // Defaults to 1, so a first launch has sound on; any value of 1 or more counts as on.
-        int i = PlayerPrefs.GetInt("GameMusic", 1);
-        if (i >= 1)
+        if (PlayerPrefs.GetInt("GameMusic", 1) >= 1)
         {
             AudioOn();
         }
