@@ -11,10 +11,10 @@ public class HideSlaphForAndroid : MonoBehaviour
 
     void Start()
     {
-        StartCoroutine(LoadSence());
+        StartCoroutine(LoadScene());
     }
 
-    private IEnumerator LoadSence()
+    private IEnumerator LoadScene()
     {
         // Waits one frame, then half a second more.
         yield return 0;
